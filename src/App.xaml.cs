@@ -25,7 +25,7 @@ namespace Ipos_Ext
 
                     for (int i = 0; i < pars; i++)
                     {
-                        arr[i] = (string)e.Args[i + 2];
+                        arr[i] = e.Args[i + 2];
                     }
 
                     // Comparisons are ordinal and case-sensitive, so "export" is reported as
